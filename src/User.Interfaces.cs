@@ -54,4 +54,10 @@ namespace Bralavia.Business.User.Interfaces
     {
         IRequestResult<ValidateUserOutDto> LoginUser(string username, string password);
     }  
+
+    public interface IUserRepository
+    {
+        GetUserByUserNameOutDto GetUserByUserName(string userName);
+        ValidateUserOutDto ValidateUser(ValidateUserInDto user);
+    }
 }
